@@ -56,7 +56,6 @@ namespace brinovia
             this.gridReportOk.AllowUserToOrderColumns = true;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.Gainsboro;
             this.gridReportOk.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.gridReportOk.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.gridReportOk.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.gridReportOk.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridReportOk.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -65,6 +64,7 @@ namespace brinovia
             this.gridReportOk_Partner,
             this.gridReportOk_RG,
             this.gridReportOk_RF});
+            this.gridReportOk.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.gridReportOk.Location = new System.Drawing.Point(13, 71);
             this.gridReportOk.Margin = new System.Windows.Forms.Padding(4);
             this.gridReportOk.Name = "gridReportOk";

@@ -526,7 +526,10 @@ namespace brinovia
             SWHTML.Close();
 
             //lancement du .html avec le navigateur du client
-            Process.Start(filename);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", filename);
+            else
+                Process.Start(filename);
 
             tbxStatus.Text = "Idle";
             tbxStatus.BackColor = System.Drawing.Color.FromName("Control");
