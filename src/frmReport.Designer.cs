@@ -151,6 +151,7 @@ namespace brinovia
             this.grpBxError.TabIndex = 5;
             this.grpBxError.TabStop = false;
             this.grpBxError.Text = "Issues";
+            this.grpBxError.Visible = false;
             this.grpBxError.Enter += new System.EventHandler(this.grpBxError_Enter);
             // 
             // gridReportError

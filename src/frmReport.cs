@@ -94,8 +94,7 @@ namespace brinovia
             Int32 i = 0;
            
                 //modif IHM
-                tbxStatus.Text = "Getting report information...";
-                tbxStatus.BackColor = System.Drawing.Color.FromName("Yellow");
+                setStatus("Getting report information...", "Yellow");
             
             debugLog("Entering function getReplInfo");
             //connection via Active directory
@@ -126,8 +125,7 @@ namespace brinovia
                 foreach (SearchResult sr in coll)
                 {
                     //display dfs info
-                    tbxStatus.Text = "Getting DFSR info from AD";
-                    tbxStatus.BackColor = System.Drawing.Color.FromName("Yellow");
+                    setStatus("Getting DFSR info from AD", "Yellow");
 
                     /////get the fromServer msDFSR attribute (member GUID) from msDFSR-Connection object/////
                     debugLog("");
@@ -282,8 +280,7 @@ namespace brinovia
                     {
                         MessageBox.Show("Report : " + ex.Message);
                         debugLog("\t getReplInfo (ReplicatedFolder):       ERROR : " + ex.Message);
-                        tbxStatus.Text = "Error: " + ex.Message;
-                        tbxStatus.BackColor = System.Drawing.Color.FromName("Red");
+                        setStatus("Error: " + ex.Message, "Red");
 
                     }
 
@@ -300,8 +297,7 @@ namespace brinovia
             }
              ////////////////get backlog value//////////////////////////////////////////////////
             debugLog("\n\t\t call the baklog function");
-            tbxStatus.Text = "Getting backlog ";
-            tbxStatus.BackColor = System.Drawing.Color.FromName("Yellow");
+            setStatus("Getting backlog ", "Yellow");
 
             // A null first slot means nothing was found, so the backlog step is skipped and both
             // grids stay empty.
@@ -413,6 +409,18 @@ namespace brinovia
         }
 
         
+
+        //statut écrit depuis le thread de la requête : BeginInvoke le passe au thread de l'IHM, car sous
+        //Mono un TextBox modifié depuis un autre thread pendant son affichage lève des exceptions (Invoke
+        //s'exécute sur place tant que la fenêtre n'a pas fini d'être créée)
+        private void setStatus(String text, String color)
+        {
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                tbxStatus.Text = text;
+                tbxStatus.BackColor = System.Drawing.Color.FromName(color);
+            });
+        }
 
         /// <summary>
         /// Writes nothing unless debugging is on; when on, sw must already be open, which

@@ -1,6 +1,10 @@
 using System;
 using Xunit;
 
+// Form1 est une fenêtre : sa création mesure des polices avec libgdiplus, qui ne supporte pas
+// deux threads à la fois sous Mono ; les tests ne tournent donc jamais en parallèle.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace brinovia.Tests
 {
     public class BacklogTests

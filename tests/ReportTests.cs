@@ -66,6 +66,7 @@ namespace brinovia.Tests
             Assert.Contains("REPLICATED FOLDER FOUND : Docs", log);
             Assert.Contains("dfsrdiag backlog /rgname:\"Sales\" /rfname:\"Docs\" /smem:SRV01 /rmem:SRV02", log);
             Assert.Contains("Backlog File Count: 2", log);
+            Assert.Contains("Form Report exiting", log);
         }
 
         [Fact]
