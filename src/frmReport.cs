@@ -58,6 +58,9 @@ namespace brinovia
         // fonction appelé à la fermeture de l'ihm
         private void frmReport_FormClosing(object sender, FormClosingEventArgs e)
         {
+            //fin du thread, attendue avant de fermer le fichier de debug où il écrit encore.
+            this.ObjThreadReportInfo.Abort();
+            this.ObjThreadReportInfo.Join();
             if (DebugEnabled)
             {
                 debugLog("Report: Form Report exiting");
@@ -65,8 +68,6 @@ namespace brinovia
                 sw.Close();
                 DbgFile.Close();
             }
-            //fin du thread.
-            this.ObjThreadReportInfo.Abort();
         }
 
         private void btnHTML_Click(object sender, EventArgs e)
@@ -167,9 +168,8 @@ namespace brinovia
                     DirectorySearcher objADSearchMsDFSR2 = new DirectorySearcher(ADEntry);
                     //attribut msDFSR-ComputerReference contient la référence au serveur.
                     debugLog("\t getReplInfo: Result returned by the query : ");
-                    // On failure memberRef keeps the value from the previous connection, or stays
-                    // null on the first one, so folder rows built below may carry another member's
-                    // name or fail with a null reference.
+                    // On failure the connection is skipped, so that its folder rows never carry
+                    // the member of a previous connection.
                     try
                     {
                         SearchResult msDFSR2 = objADSearchMsDFSR2.FindOne();
@@ -187,6 +187,7 @@ namespace brinovia
                     {
                         MessageBox.Show("Error on object : " + ADEntry.Path);
                         debugLog("\t getReplInfo (ReplicationPartner):       ERROR : " + ex.Message + " on object: " + ADEntry.Path + "\n");
+                        continue;
                     }
                     ////////////////////////////////////////////////////////////////////////////////////////////////////////
 
@@ -209,8 +210,7 @@ namespace brinovia
                     }
                     DirectorySearcher objADSearchMsDFSR3 = new DirectorySearcher(ADEntry);
                     debugLog("\t getReplInfo: Results returned by the query");
-                    // As with the member lookup, a failure here leaves rp holding the previous
-                    // partner's name or null.
+                    // As with the member lookup, a failure here skips the connection.
                     try
                     {
                         SearchResult msDFSR3 = objADSearchMsDFSR3.FindOne();
@@ -223,6 +223,7 @@ namespace brinovia
                     {
                         MessageBox.Show("Error on object : " + ADEntry.Path);
                         debugLog("\t getReplInfo (ReplicationPartner):       ERROR : " + ex.Message + " on object: " + ADEntry.Path + "\n");
+                        continue;
                     }
                     //////////////////////////////////////////////////////////////////////////////////
 
