@@ -82,8 +82,8 @@ namespace brinovia
 
         private void getReplInfo()
         {
-            String adr1 = "";
-            String member = "";
+            String connectionDN = "";
+            String replicatedFolder = "";
             String[] fromServer = null;
             String[] dn = null;
             string[] rg = null;
@@ -133,12 +133,12 @@ namespace brinovia
                     debugLog("\t ====================================================");
                     debugLog("\t getReplInfo:       Extracting the GUID and the replication group from the distinguishedname attribute of the connection object");
                     DirectoryEntry msDFSR = sr.GetDirectoryEntry();
-                    adr1 = msDFSR.Properties["distinguishedName"].Value.ToString();
+                    connectionDN = msDFSR.Properties["distinguishedName"].Value.ToString();
                     // The distinguished name is split on '=' alone, so fixed positions are
                     // assumed: segment 2 starts with the member GUID and segment 4 with the
                     // replication group name, each ended by the next comma. A group name
                     // containing '=' or a comma shifts these indexes and reads the wrong piece.
-                    dn = adr1.Split('=');
+                    dn = connectionDN.Split('=');
                     rg = dn[4].Split(',');
                     // A slash in the group name is written as \2f before it goes into the LDAP
                     // path, where an unescaped slash would break the path. Debug lines use the raw
@@ -173,12 +173,12 @@ namespace brinovia
                     try
                     {
                         SearchResult msDFSR2 = objADSearchMsDFSR2.FindOne();
-                        DirectoryEntry con = msDFSR2.GetDirectoryEntry();
+                        DirectoryEntry memberEntry = msDFSR2.GetDirectoryEntry();
                         // Only the first CN value of the computer reference is kept: everything
                         // after the first '=' up to the next comma, giving a server name such as
                         // SRV01 from CN=SRV01,OU=Servers,... This short name is what later backlog
                         // queries use.
-                        memberRef = con.Properties["msDFSR-ComputerReference"].Value.ToString().Split('=');
+                        memberRef = memberEntry.Properties["msDFSR-ComputerReference"].Value.ToString().Split('=');
                         memberRef= memberRef[1].Split(',');//format LDAP -> utilisé par la suite !!!
                         debugLog("\t getReplInfo:       CONNECTION SERVER FOUND : " + memberRef[0]);
 
@@ -214,8 +214,8 @@ namespace brinovia
                     try
                     {
                         SearchResult msDFSR3 = objADSearchMsDFSR3.FindOne();
-                        DirectoryEntry copPartner = msDFSR3.GetDirectoryEntry();
-                        rp = copPartner.Properties["msDFSR-ComputerReference"].Value.ToString().Split('=');
+                        DirectoryEntry partnerEntry = msDFSR3.GetDirectoryEntry();
+                        rp = partnerEntry.Properties["msDFSR-ComputerReference"].Value.ToString().Split('=');
                         rp = rp[1].Split(',');//format LDAP -> utilisé par la suite !!!
                         debugLog("\t getReplInfo:       REPLICATION PARTNER FOUND : " + rp[0]);
                     }
@@ -229,7 +229,7 @@ namespace brinovia
 
                     ///////get replication group /////////////////////////////////////////////////////
 
-                    member = "";
+                    replicatedFolder = "";
                     debugLog("");
                     debugLog("\n\t\t get informations about replicated folders");
                     //avec/sans utilisation des credentials
@@ -255,13 +255,13 @@ namespace brinovia
                         foreach (SearchResult SR in objADSearchMsDFSR4.FindAll())
                         {
                             ReplInfo oRpinfo = new ReplInfo();           
-                            DirectoryEntry cpl = SR.GetDirectoryEntry();
-                            member = cpl.Properties["cn"].Value.ToString();
-                            debugLog("getReplInfo:       REPLICATED FOLDER FOUND : " + member);
+                            DirectoryEntry folderEntry = SR.GetDirectoryEntry();
+                            replicatedFolder = folderEntry.Properties["cn"].Value.ToString();
+                            debugLog("getReplInfo:       REPLICATED FOLDER FOUND : " + replicatedFolder);
                             oRpinfo.setMember(memberRef[0]);//format LDAP utilisé pr les requetes
                             oRpinfo.setReplicationPartner(rp[0]);//format LDAP utilisé pr les requetes
                             oRpinfo.setReplicationGroup(rg[0]);
-                            oRpinfo.setReplicatedFolder(member);
+                            oRpinfo.setReplicatedFolder(replicatedFolder);
 
                             
                             // TabReport has 10000 slots and j is never checked, so more
