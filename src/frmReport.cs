@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.DirectoryServices;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -374,7 +373,7 @@ namespace brinovia
                     gridReportError.Rows[j].Cells["gridReportError_Partner"].Value = TabReport[n].getReplicationPartner();
                     // Doubled backslashes in the group name are reduced to single ones for
                     // display.
-                    gridReportError.Rows[j].Cells["gridReportError_RG"].Value = Convert.ToString(TabReport[n].getReplicationGroup()).Replace(@"\\", "\\");
+                    gridReportError.Rows[j].Cells["gridReportError_RG"].Value = TabReport[n].getReplicationGroup().Replace(@"\\", "\\");
                     gridReportError.Rows[j].Cells["gridReportError_RF"].Value = TabReport[n].getReplicatedFolder();
                     j++;
                 }
@@ -383,7 +382,7 @@ namespace brinovia
                     gridReportOk.Rows[i].Cells["gridReportOk_Backlog"].Value = TabReport[n].getBacklog();
                     gridReportOk.Rows[i].Cells["gridReportOk_Server"].Value = TabReport[n].getMember();
                     gridReportOk.Rows[i].Cells["gridReportOk_Partner"].Value = TabReport[n].getReplicationPartner();
-                    gridReportOk.Rows[i].Cells["gridReportOk_RG"].Value = Convert.ToString(TabReport[n].getReplicationGroup()).Replace(@"\\","\\");
+                    gridReportOk.Rows[i].Cells["gridReportOk_RG"].Value = TabReport[n].getReplicationGroup().Replace(@"\\","\\");
                     gridReportOk.Rows[i].Cells["gridReportOk_RF"].Value = TabReport[n].getReplicatedFolder();
                     i++;
                 }
