@@ -488,10 +488,8 @@ namespace brinovia
                 SWHTML.WriteLine("<th>" + gridReportOk.Rows[i].Cells["gridReportOk_Backlog"].Value + "</th>");
                 SWHTML.WriteLine("<th>" + gridReportOk.Rows[i].Cells["gridReportOk_Server"].Value + "</th>");
                 SWHTML.WriteLine("<th>" + gridReportOk.Rows[i].Cells["gridReportOk_Partner"].Value + "</th>");
-                // These column names differ in case from the designer names; DataGridView cell
-                // lookup by name ignores case, so they still resolve.
-                SWHTML.WriteLine("<th>" + gridReportOk.Rows[i].Cells["GridReportOk_RG"].Value + "</th>");
-                SWHTML.WriteLine("<th>" + gridReportOk.Rows[i].Cells["GridReportOk_RF"].Value + "</th>");
+                SWHTML.WriteLine("<th>" + gridReportOk.Rows[i].Cells["gridReportOk_RG"].Value + "</th>");
+                SWHTML.WriteLine("<th>" + gridReportOk.Rows[i].Cells["gridReportOk_RF"].Value + "</th>");
                 SWHTML.WriteLine("</tr>");
 
                 i++;
